@@ -1,0 +1,94 @@
+namespace JWCOMAPILib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    /// <summary>
+    /// Pure dispatch interface (InterfaceType 2), so calls go through IDispatch by DispId and the
+    /// order of members does not matter.
+    /// </summary>
+    [TypeLibType(((short)(4112)))]
+    [Guid("A3C00398-A936-11D3-BB28-006008C24E95")]
+    [ComImport()]
+    [InterfaceType(((short)(2)))]
+    public interface _DJwComApi
+    {
+        
+        /// <summary>
+        /// Each DispId is a contract with the control; changing one silently redirects the call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        void Close();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        int PLCTagCount();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        bool Open();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(11)]
+        void FlushWriteBuffer();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(12)]
+        void DisableAllPLCTagChangeEvnet();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(13)]
+        bool TagSelectDialog();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(14)]
+        void ResetAllPLCTagChangeFlag();
+        
+        /// <summary>
+        /// Tag names cross as BSTR in both directions; the getter and setter share one DispId as a
+        /// single indexed property.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(16)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_PLCTagName(int Index);
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(16)]
+        void set_PLCTagName(int Index, [MarshalAs(UnmanagedType.BStr)] string p1);
+        
+        /// <summary>
+        /// Per-tag change flag; ResetAllPLCTagChangeFlag clears them all in one call.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(17)]
+        bool get_PLCTagChangeFlag(int Index);
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(17)]
+        void set_PLCTagChangeFlag(int Index, bool p1);
+        
+        /// <summary>
+        /// Per-tag notification switch; DisableAllPLCTagChangeEvnet turns off every tag at once.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(18)]
+        bool get_EnablePLCTagChangeEvent(int Index);
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(18)]
+        void set_EnablePLCTagChangeEvent(int Index, bool p1);
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(-552)]
+        void AboutBox();
+    }
+}

@@ -1,0 +1,558 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Collections;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Diagnostics;
+using System.Text;
+using System.IO.Pipes;
+
+using OMRON.Compolet.CIP;
+
+
+namespace OmronNJNXClient
+{
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Sends the controller's variable list. Each record is an int32 name byte length, the
+        /// UTF-8 name, then either one int32 0 (scalar) or two int32s, element count and start
+        /// index, then an int32 type code. Example: scalar DINT "Ab" is 4+2+4+4 = 14 bytes.
+        /// </summary>
+        private void DoEdit(NamedPipeClientStream m_Pipe,string host,int port)
+        {
+            Compolet1.PeerAddress = host;
+            Compolet1.LocalPort = port;
+
+            Compolet1.Active = true;
+
+            string[] nns = Compolet1.VariableNames;
+            int i;
+            byte[] bf, b;
+
+            MemoryStream ms = new MemoryStream();
+
+            i=0;
+            foreach (string a in nns)
+            {
+                ++i;
+
+                int nVarT;
+                VariableInfo v=Compolet1.GetVariableInfo(a);
+
+                bf =System.Text.Encoding.UTF8.GetBytes(a);
+                b=BitConverter.GetBytes(bf.Length);
+                ms.Write(b,0,b.Length);
+                ms.Write(bf, 0, bf.Length);
+
+                nVarT = 0;
+                if (v.IsArray)
+                {
+                    // Only the first dimension is sent for multi-dimensional arrays.
+                    b = BitConverter.GetBytes((int)v.NumberOfElements[0]);
+                    ms.Write(b, 0, b.Length);
+                    b = BitConverter.GetBytes((int)v.StartArrayElements[0]);
+                    ms.Write(b, 0, b.Length);
+                }
+                else
+                {
+                    b = BitConverter.GetBytes(0);
+                    ms.Write(b, 0, b.Length);
+                }
+
+                switch (v.Type)
+                {
+                    case (VariableType)3: nVarT = -1; break;
+                    case (VariableType)4: nVarT = 0; break;
+                    case (VariableType)5: nVarT = 0; break;
+                    case (VariableType)6: nVarT = 0; break;
+
+                    case VariableType.BOOL: nVarT = 4; break;
+                    case (VariableType)163: nVarT = 0; break;
+
+                    case VariableType.SINT: nVarT = 0; break;
+                    case VariableType.INT: nVarT = 1; break;
+                    case VariableType.DINT: nVarT = 1; break;
+                    case VariableType.LINT: nVarT = 7; break;
+
+                    case VariableType.USINT: nVarT = 6; break;
+                    case VariableType.UINT: nVarT = 6; break;
+                    case VariableType.UDINT: nVarT = 7; break;
+                    case VariableType.ULINT: nVarT = 3; break;
+
+                    case VariableType.REAL: nVarT = 2; break;
+                    case VariableType.LREAL: nVarT = 3; break;
+
+                    case VariableType.STRING: nVarT = 8; break;
+
+                    case VariableType.BYTE: nVarT = 0; break;
+                    case VariableType.WORD: nVarT = 0; break;
+                    case VariableType.DWORD: nVarT = 1; break;
+                    case VariableType.LWORD: nVarT = 3; break;
+
+                    default: nVarT = 5; break;
+                }
+
+                // 8 is the same code that DoRead and the write path treat as a string.
+                b = BitConverter.GetBytes(nVarT);
+                ms.Write(b, 0, b.Length);
+            }
+
+            // The header is the body length and then the variable count. It can only be sent once
+            // the whole body has been built in memory.
+            b = BitConverter.GetBytes((int)ms .Length );
+            m_Pipe.Write(b, 0, b.Length);
+            b = BitConverter.GetBytes(i);
+            m_Pipe.Write(b, 0, b.Length);
+
+
+            ms.Position = 0;
+            ms.CopyTo(m_Pipe );
+	        ms = null;
+
+        }
+
+        /// <summary>
+        /// One configured tag. m_index is -1 for a whole variable, otherwise the element index.
+        /// m_dev is the name used for reading, m_devL is the full text used for writing, and m_iTy
+        /// is the type code, with 8 meaning string.
+        /// </summary>
+        public struct tta
+        {
+            public int m_index;
+            public string m_dev;
+            public string m_devL;//PLC variable name
+            public int m_iTy;
+        };
+
+        private MemoryStream DoRead(int nTag, tta[] taga, string[] names)
+        {
+            Hashtable deviceValues;
+            // The reply is an int32 tag count, then one entry per tag in file order. Type 8 gives
+            // a length byte and that many UTF-8 bytes; any other type gives marker 0xFF and an
+            // 8-byte double. Example: one number and the string "OK" take 4 + (1+8) + (1+2) = 16
+            // bytes.
+            System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRUn Start 003a ");
+            deviceValues = Compolet1.ReadVariableMultiple(names);
+            System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRUn Start 003b ");
+    	    double dIn;
+            string szIn;
+
+
+            MemoryStream ms = new MemoryStream();
+            byte[] b,bStr;
+
+            b=BitConverter.GetBytes(nTag);
+            ms.Write(b,0,b.Length);
+
+            byte[] lenb = new byte[1];
+
+            for (int i = 0; i < nTag; i++)
+            {
+                {
+                    object objVal;
+                    // The lookup uses the base name, so every element tag of one array is served
+                    // from the single array read.
+                    objVal = deviceValues[taga[i].m_dev];
+                    {
+                        // This value is sent unchanged when an indexed tag's variable is not an
+                        // array, or is an array of a type not listed below.
+                        dIn=1e201;
+                        szIn = "";
+                        if (taga[i].m_index >= 0)
+                        {
+                            // The tag's index is applied directly to the returned array, which is
+                            // zero-based.
+                            if (objVal is System.Array )
+                            {
+                                     if (objVal is System.Boolean [])
+                                    {
+                                        if (((System.Boolean[])objVal)[taga[i].m_index] == true) dIn = 1d; else dIn = 0d;
+                                    }
+
+                                    if (objVal is System.Byte[])
+                                    {
+                                        dIn = System.Convert.ToDouble ( ((System.Byte[])objVal)[taga[i].m_index]);
+                                    }
+
+                                    if (objVal is System.Decimal[])
+                                    {
+                                        dIn = System.Convert.ToDouble ( ((System.Decimal[])objVal)[taga[i].m_index]);
+                                    }
+
+                                    if (objVal is System.Double[])
+                                    {
+                                        dIn = ((System.Double[])objVal)[taga[i].m_index];
+                                    }
+
+                                    if (objVal is System.Int16[])
+                                    {
+                                        dIn = ((System.Int16[])objVal)[taga[i].m_index];
+                                    }
+
+                                    if (objVal is System.Int32[])
+                    {
+                        dIn = ((System.Int32[])objVal)[taga[i].m_index];
+                                    }
+
+                                    if (objVal is System.Int64[])
+                                    {
+                                        dIn = ((System.Int64[])objVal)[taga[i].m_index];
+                                    }
+
+                                    if (objVal is System.Single[])
+                            { 
+                                            dIn = ((System.Single[])objVal)[taga[i].m_index];
+                                    }
+
+                                    if (objVal is System.String[])
+                                    {
+                                        szIn = ((System.String[])objVal)[taga[i].m_index];
+                                    }
+                            }
+                        }
+                        else
+                        {
+                            int sty;
+                            sty = taga[i].m_iTy;
+
+                            if (sty == 8)
+                            {
+                                szIn = Convert.ToString (objVal);
+                            }
+                            else
+                            {
+                                dIn = Convert.ToDouble(objVal);
+                            }
+                        }
+
+                        if (taga[i].m_iTy == 8)
+                        {
+                            if (szIn.Length > 0)
+                            {
+                                bStr = System.Text.Encoding.UTF8.GetBytes(szIn);
+                                // The length takes a single byte. An empty string sends only a
+                                // zero length byte.
+                                lenb[0] = (byte)bStr.Length;
+                                ms.Write(lenb, 0, 1);
+                                ms.Write(bStr, 0, bStr.Length);
+                            }
+                            else
+                            {
+                                bStr = System.Text.Encoding.UTF8.GetBytes(szIn);
+                                lenb[0] = (byte)bStr.Length;
+                                ms.Write(lenb, 0, 1);
+                                ms.Write(bStr, 0, bStr.Length);
+                            }
+                        }
+                        else
+                        {
+                            lenb[0] = 0xFF;//255
+                            ms.Write(lenb, 0, 1);
+                            b = BitConverter.GetBytes(dIn);
+                            ms.Write(b, 0, b.Length);
+                        }
+                    }
+                }
+            }
+
+            return ms;
+        }
+
+
+        private void DoRun2(NamedPipeClientStream m_Pipe,string path,int pid )
+        {
+            string szHost;
+            int nPort;
+            int nTag;
+    
+            tta[] taga;
+    
+            Hashtable hsa = new Hashtable ();
+            System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 000");
+
+	
+	        String[] strary;
+            // File layout: two ignored lines, host, port, tag count, then one CSV line per tag.
+            // Field 1 is the quoted name and field 2 is the quoted type code.
+            using (TextReader sr=new StreamReader(path, Encoding.GetEncoding("shift_jis")))
+	        {
+    	        sr.ReadLine();
+    	        sr.ReadLine();
+    	        szHost=sr.ReadLine();
+    	        nPort=int.Parse (sr.ReadLine());
+                nTag = int.Parse(sr.ReadLine());
+	            taga=new tta[nTag];
+
+                for (int i = 0; i < nTag; i++)
+                {
+                    string[] tt=sr.ReadLine().Split(new Char[]{','});
+                    string szDevL = tt[1].Trim(new Char[] { '\"' });
+                    taga[i].m_devL = szDevL;
+    			
+	                // Example: "Var[3]" gives m_dev "Var" and m_index 3, while "Var" gives m_index
+	                // -1.
+	                string[] t = szDevL.Split(new Char[] {'['});
+                    if (t.Length == 1)
+                    {
+                        taga[i].m_dev = szDevL;
+            	        taga[i].m_index=-1;
+    	            }
+                    else
+                    {
+                        taga[i].m_dev = t[0];
+                        t[1]=t[1].Trim(new Char[] { ']' });
+                        taga[i].m_index=int.Parse(t[1]);
+    	            }
+    	            // The hashtable acts as a set, so each base variable is requested only once
+    	            // per read. Its order does not matter because results are looked up by name.
+    	            hsa[taga[i].m_dev]=taga[i].m_dev;
+
+                    szDevL = tt[2].Trim(new Char[] { '\"' });
+                    taga[i].m_iTy=int.Parse(szDevL);
+                }
+            }
+
+            Compolet1.PeerAddress=szHost;
+            Compolet1.LocalPort =nPort;
+            System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 001");
+            Compolet1.Active= true;
+
+            System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 002 2018");
+
+
+            strary=new String [hsa.Count ];
+            int nna=0;
+            foreach (System.Collections.DictionaryEntry de in hsa){
+                strary[nna] =de.Key  as string;
+                System.Diagnostics.Trace.WriteLine(strary[nna] );
+                ++nna;
+            }
+
+            {
+                MemoryStream ms;
+                System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 003");
+                // This first read checks that the controller answers before any request is served,
+                // and its result is thrown away. On failure, closing the pipe is how the parent
+                // finds out.
+                try
+                {
+                    ms = DoRead(nTag, taga, strary);
+                }
+                catch(Exception e)
+                {
+                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRUn Start 003a " + e.Message);
+                    m_Pipe.Close();
+                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRUn m_Pipe.Close() ");
+                    return;
+                }
+            }
+
+            {
+                System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 004 ");
+                Process process = Process.GetProcessById(pid);
+                // Read blocks, so a parent exit is usually noticed when the pipe read comes back
+                // short, not through this 1 ms poll.
+                while (process.WaitForExit(1) == false)
+                {
+                    int n;
+                    int nMode;
+                    byte[] b1 = new byte[1];
+                    byte[] l1 = new byte[4];
+
+
+                    n=m_Pipe .Read (l1,0,4);
+                    // Any short read, including 0 at end of pipe, ends the loop.
+                    if (n != 4) break;
+
+                    nMode=Convert.ToInt32(BitConverter.ToInt32(l1,0));
+
+                    // Mode 99 replies with an int32 body length followed by the DoRead body. Mode
+                    // 2 replies with an int32 error flag. Any other mode gets no reply.
+                    if (nMode == 99)
+                    {
+                        MemoryStream ms;
+
+                        try
+                        {
+                            ms = DoRead(nTag, taga, strary);
+                        }
+                        catch
+                        {
+                            return;
+                        }
+
+                        {
+                            byte[] b;
+                            b=BitConverter.GetBytes ((int)ms .Length );
+                            m_Pipe.Write(b, 0, b.Length);
+                        }
+
+                        ms.Position = 0;
+                        ms.CopyTo(m_Pipe );
+                    }
+                    // Request body: an int32 item count, then per item an int32 index into the tag
+                    // list, then a marker byte. 255 means an 8-byte double follows; any other
+                    // value is the byte length of a UTF-8 string, and 0 means an empty string.
+                    // Example: one numeric item is 4+1+8 = 13 bytes.
+                    if (nMode == 2)
+                    {
+                        int errorCount;
+                        byte[] b=new byte[4];
+
+                        errorCount=0;
+
+                        n=m_Pipe .Read (b,0,4);
+                        int nT;
+                        nT = BitConverter.ToInt32(b, 0);
+
+                        for(int  i=0;i<nT;i++)
+                        {
+                            int index;
+    
+                            b = new byte[4];
+                            n = m_Pipe.Read (b,0,4);
+                            index = BitConverter.ToInt32(b, 0);
+        
+                            m_Pipe.Read(b1, 0, 1);
+                            if (b1[0] == 255)
+                            {
+                                byte[] b8 = new byte[8];
+                                n = m_Pipe.Read(b8,0,8);
+                                Double dDt = BitConverter.ToDouble(b8,0);
+                                try
+                                {
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Num111 Compolet1.WriteVariable Start wid=" + index.ToString() + ">" + dDt.ToString() + "<");
+                                    // Writes go to the full name from the file, so an indexed tag
+                                    // writes only its element.
+                                    Compolet1.WriteVariable(taga[index].m_devL, dDt);
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Num1111 Compolet1.WriteVariable End");
+                                }
+                                catch
+                                {
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE NUm11 Compolet1.WriteVariable Error");
+                                    // This is a flag, not a count: it is 1 if any item failed. The
+                                    // remaining items are still read and written, so the pipe
+                                    // stays in step.
+                                    errorCount = 1;
+                                }
+                            }
+                            else
+                            {
+                                String szDtStr;
+                                if (b1[0] > 0)
+                                {
+                                    int len = (int)b1[0];
+                                    b = new byte[len];
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 b1[0]  = " + len.ToString());
+                                    n = m_Pipe.Read(b, 0, b.Length);
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 le2 " + n.ToString() + " " + len.ToString());
+                                    szDtStr = System.Text.Encoding.UTF8.GetString(b);
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 le2" + szDtStr.Length.ToString());
+                                }
+                                else
+                                {
+                                    szDtStr = "";
+                                }
+
+                                try
+                                {
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable Start wid=" + index.ToString() + ">" + szDtStr + "<");
+                                    Compolet1.WriteVariable(taga[index].m_devL, szDtStr);
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable End");
+                                }
+                                catch (Exception e)
+                                {
+                                    System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable Error" + e.Message);
+                                    errorCount = 1;
+                                }
+                            }
+                        }
+
+                        System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send A len=" + b.Length.ToString());
+                        b = BitConverter.GetBytes(errorCount);
+                        System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send B len=" + b.Length.ToString());
+                        m_Pipe.Write(b, 0, b.Length);
+                        System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send C len=" + b.Length.ToString());
+                    }
+                }
+
+                System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE end");
+
+            }
+        }
+
+        public async void DoRun(NamedPipeClientStream m_Pipe,string path,int pid)
+        {
+            await Task.Run(() =>
+            {
+                DoRun2(m_Pipe, path, pid);
+                Thread.Sleep(5000);
+                return;
+            });
+        }
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+        }
+
+        public void DoRun()
+        {
+            NamedPipeClientStream m_Pipe = null;
+
+         
+            string[] arg = Environment.GetCommandLineArgs();
+            // Arguments are mode, pipe name, then path or host, then pid or port.
+            if (arg.Length < 4) return;//EXE名+引数２つで起動前に終了。
+
+            if (arg.Length>3)
+                if (arg[2] != "") {
+                    m_Pipe = new NamedPipeClientStream(".", arg[2], PipeDirection.InOut);
+                    // Connect without a timeout waits until the parent's pipe server exists.
+                    m_Pipe.Connect();//使用して終了時にclose
+                }
+
+
+            if (arg[1] == "/run")
+            {
+                string path;
+                int pid;
+                path=arg [3];
+                pid = Convert.ToInt32(arg[4]);
+                System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  Start Run2 ");
+                DoRun2(m_Pipe, path, pid);//起動成功
+                m_Pipe.Close();
+                System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  End Run2 ");
+            }
+            if (arg[1] == "/test")
+            {
+                string path;
+                int pid;
+                path=arg [3];
+                pid=Convert.ToInt32(arg[4]);
+                // This mode passes no pipe, so it is only useful when the connection and first
+                // read are being checked.
+                DoRun2(null, path, pid);//起動確認用
+            }
+
+            if (arg[1] == "/edit")
+            {
+                int port;
+                port = Convert.ToInt32(arg[4]);
+                DoEdit(m_Pipe,arg[3], port);
+                Close();
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
