@@ -493,7 +493,7 @@ namespace QuaviLio
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             // Suppressing finalization after the explicit cleanup keeps the finalizer from running
             // the same cleanup a second time.
             GC.SuppressFinalize(this);

@@ -55,16 +55,133 @@ namespace QuaviLio
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class MELNEVANApiClass : IJWDBApi, MELNEVANApi, IJWDBApiEvents_Event
     {
+        [DispId(201)]
+        public extern virtual TxAlignment Alignment
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(202)]
+        public extern virtual bool AutoSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(203)]
+        public extern virtual TxBevelCut BevelInner
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(204)]
+        public extern virtual TxBevelCut BevelOuter
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(205)]
+        public extern virtual TxBorderStyle BorderStyle
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(-518)]
+        public extern virtual string Caption
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(-501)]
+        [ComAliasName("stdole.OLE_COLOR")]
+        public extern virtual uint Color
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(206)]
+        public extern virtual bool Ctl3D
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(207)]
+        public extern virtual bool UseDockManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(208)]
+        public extern virtual bool DockSite
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(209)]
+        public extern virtual short DragCursor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(210)]
+        public extern virtual TxDragMode DragMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(-514)]
+        public extern virtual bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(211)]
+        public extern virtual bool FullRepaint
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
         /// <summary>
-        /// DispId -512 is the standard font property id, so get_Font, let_Font and set_Font all
-        /// address one property; let_Font assigns by value and set_Font assigns by reference.
+        /// DispId -512 is the standard font property id, so the Font getter, let_Font and set_Font
+        /// all address one property; let_Font assigns by value and set_Font assigns by reference.
         /// </summary>
         [DispId(-512)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [return: ComAliasName("stdole.IFontDisp")]
-        public extern virtual IFontDisp get_Font();
+        [ComAliasName("stdole.IFontDisp")]
+        public extern virtual IFontDisp Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
         [DispId(-512)]
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -73,6 +190,66 @@ namespace QuaviLio
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual void set_Font([In][MarshalAs(UnmanagedType.Interface)][ComAliasName("stdole.IFontDisp")] ref IFontDisp Value);
+        [DispId(212)]
+        public extern virtual bool Locked
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(213)]
+        public extern virtual bool ParentBackground
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(214)]
+        public extern virtual bool ParentColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(215)]
+        public extern virtual bool ParentCtl3D
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(216)]
+        public extern virtual bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(217)]
+        public extern virtual bool DoubleBuffered
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(218)]
+        public extern virtual bool AlignDisabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+        [DispId(219)]
+        public extern virtual int VisibleDockClientCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
         [DispId(220)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual int DrawTextBiDiModeFlagsReadingOnly();
@@ -130,6 +307,26 @@ namespace QuaviLio
         [DispId(232)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual void Disconnect();
+        /// <summary>
+        /// The events of IJWDBApiEvents_Event; the runtime hands a subscription to
+        /// IJWDBApiEvents_EventProvider.
+        /// </summary>
+        public extern virtual event IJWDBApiEvents_OnCanResizeEventHandler OnCanResize;
+        public extern virtual event IJWDBApiEvents_OnClickEventHandler OnClick;
+        public extern virtual event IJWDBApiEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        public extern virtual event IJWDBApiEvents_OnDblClickEventHandler OnDblClick;
+        public extern virtual event IJWDBApiEvents_OnResizeEventHandler OnResize;
+    }
+
+    /// <summary>
+    /// The coclass interface: the default interface and the event interface together, with
+    /// MELNEVANApiClass as the class that creating it makes.
+    /// </summary>
+    [ComImport]
+    [Guid("DEEEDC4C-0DC0-4AED-8795-29EBF8FE01D5")]
+    [CoClass(typeof(MELNEVANApiClass))]
+    public interface MELNEVANApi : IJWDBApi, IJWDBApiEvents_Event
+    {
     }
 
     /// <summary>
@@ -141,12 +338,129 @@ namespace QuaviLio
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IJWDBApi
     {
+        [DispId(201)]
+        TxAlignment Alignment
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(202)]
+        bool AutoSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(203)]
+        TxBevelCut BevelInner
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(204)]
+        TxBevelCut BevelOuter
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(205)]
+        TxBorderStyle BorderStyle
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(-518)]
+        string Caption
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        [DispId(-501)]
+        [ComAliasName("stdole.OLE_COLOR")]
+        uint Color
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(206)]
+        bool Ctl3D
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(207)]
+        bool UseDockManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(208)]
+        bool DockSite
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(209)]
+        short DragCursor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(210)]
+        TxDragMode DragMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(-514)]
+        bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(211)]
+        bool FullRepaint
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
         [DispId(-512)]
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [return: ComAliasName("stdole.IFontDisp")]
-        IFontDisp get_Font();
+        [ComAliasName("stdole.IFontDisp")]
+        IFontDisp Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
         [DispId(-512)]
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -155,6 +469,66 @@ namespace QuaviLio
         [SpecialName]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void set_Font([In][MarshalAs(UnmanagedType.Interface)][ComAliasName("stdole.IFontDisp")] ref IFontDisp Value);
+        [DispId(212)]
+        bool Locked
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(213)]
+        bool ParentBackground
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(214)]
+        bool ParentColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(215)]
+        bool ParentCtl3D
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(216)]
+        bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(217)]
+        bool DoubleBuffered
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+        [DispId(218)]
+        bool AlignDisabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+        [DispId(219)]
+        int VisibleDockClientCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
         [DispId(220)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         int DrawTextBiDiModeFlagsReadingOnly();
@@ -253,6 +627,22 @@ namespace QuaviLio
 
     [ComVisible(false)]
     public delegate void IJWDBApiEvents_OnResizeEventHandler();
+
+    /// <summary>
+    /// The managed event interface. ComEventInterface hands each subscription on the control to
+    /// IJWDBApiEvents_EventProvider, which advises a sink for it.
+    /// </summary>
+    [ComEventInterface(typeof(IJWDBApiEvents), typeof(IJWDBApiEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface IJWDBApiEvents_Event
+    {
+        event IJWDBApiEvents_OnCanResizeEventHandler OnCanResize;
+        event IJWDBApiEvents_OnClickEventHandler OnClick;
+        event IJWDBApiEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        event IJWDBApiEvents_OnDblClickEventHandler OnDblClick;
+        event IJWDBApiEvents_OnResizeEventHandler OnResize;
+    }
 
     /// <summary>
     /// Sink object passed to the control's connection point; each event method forwards to its

@@ -16,6 +16,24 @@ namespace JWCOMAPILib
     public class JwComApiClass : _DJwComApi, JwComApi, _DJwComApiEvents_Event
     {
         
+        [DispId(1)]
+        public virtual extern bool Active
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [DispId(2)]
+        public virtual extern string TagList
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
         /// <summary>
         /// DispIds here must match _DJwComApi exactly, or calls land on the wrong control member.
         /// </summary>
@@ -54,6 +72,12 @@ namespace JWCOMAPILib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(14)]
         public virtual extern void ResetAllPLCTagChangeFlag();
+        
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(15)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object get_PLCTagValue(int Index);
         
         /// <summary>
         /// Indexed property split into get/set accessors that share DispId 16; the same applies to
@@ -100,5 +124,27 @@ namespace JWCOMAPILib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        
+        /// <summary>
+        /// The add_ and remove_ members of _DJwComApiEvents_Event; the runtime hands them to
+        /// _DJwComApiEvents_EventProvider.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_PLCTagChange(_DJwComApiEvents_PLCTagChangeEventHandler ev);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_PLCTagChange(_DJwComApiEvents_PLCTagChangeEventHandler ev);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Timer(_DJwComApiEvents_TimerEventHandler ev);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Timer(_DJwComApiEvents_TimerEventHandler ev);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Alarm(_DJwComApiEvents_AlarmEventHandler ev);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Alarm(_DJwComApiEvents_AlarmEventHandler ev);
     }
 }

@@ -16,6 +16,31 @@ namespace JWCOMAPILib
     {
         
         /// <summary>
+        /// Whether the connection is open. Active, TagList and PLCTagValue take DispIds that no
+        /// other member uses.
+        /// </summary>
+        [DispId(1)]
+        bool Active
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        /// <summary>
+        /// The tags to watch, set before Open.
+        /// </summary>
+        [DispId(2)]
+        string TagList
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        /// <summary>
         /// Each DispId is a contract with the control; changing one silently redirects the call.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -50,6 +75,15 @@ namespace JWCOMAPILib
         /// Tag names cross as BSTR in both directions; the getter and setter share one DispId as a
         /// single indexed property.
         /// </summary>
+        /// <summary>
+        /// The tag's current value as a VARIANT, so its type is the tag's own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(15)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object get_PLCTagValue(int Index);
+        
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(16)]

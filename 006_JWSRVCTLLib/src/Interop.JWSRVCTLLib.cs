@@ -12,6 +12,36 @@ namespace JWSRVCTLLib
 	[ComImport]
 	public class JWSrvCtlClass : _DJWSrvCtl, JWSrvCtl, _DJWSrvCtlEvents_Event
 	{
+		[DispId(1)]
+		public virtual extern string ExePath
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(2)]
+		public virtual extern int LogTableCount
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			set;
+		}
+		/// <summary>
+		/// Getter and setter of the indexed LogTableEnabled property; nm goes to the control as a
+		/// VARIANT.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[DispId(8)]
+		public virtual extern bool get_LogTableEnabled([MarshalAs(UnmanagedType.Struct)] object nm);
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[DispId(8)]
+		public virtual extern void set_LogTableEnabled([MarshalAs(UnmanagedType.Struct)] object nm, bool param0);
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void StopServer();
@@ -49,6 +79,32 @@ namespace JWSRVCTLLib
 	[ComImport]
 	public interface _DJWSrvCtl
 	{
+		[DispId(1)]
+		string ExePath
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+		[DispId(2)]
+		int LogTableCount
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			set;
+		}
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[DispId(8)]
+		bool get_LogTableEnabled([MarshalAs(UnmanagedType.Struct)] object nm);
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[SpecialName]
+		[DispId(8)]
+		void set_LogTableEnabled([MarshalAs(UnmanagedType.Struct)] object nm, bool param0);
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void StopServer();
@@ -72,6 +128,36 @@ namespace JWSRVCTLLib
 		[DispId(-552)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		void AboutBox();
+	}
+
+	/// <summary>
+	/// The coclass interface: it carries the default interface and the event interface, and names
+	/// JWSrvCtlClass as the class that creating it makes.
+	/// </summary>
+	[Guid("29F3C840-78ED-4C0C-AE3F-E6121FDB6A67"), CoClass(typeof(JWSrvCtlClass))]
+	[ComImport]
+	public interface JWSrvCtl : _DJWSrvCtl, _DJWSrvCtlEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// The control's event dispinterface. It declares no events, so its sinks have nothing to
+	/// forward.
+	/// </summary>
+	[Guid("D2724BB3-8F41-4657-B8DF-D59407D37C8B"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[ComImport]
+	public interface _DJWSrvCtlEvents
+	{
+	}
+
+	/// <summary>
+	/// The managed event interface; ComEventInterface hands a subscription on the control to
+	/// _DJWSrvCtlEvents_EventProvider.
+	/// </summary>
+	[ComEventInterface(typeof(_DJWSrvCtlEvents), typeof(_DJWSrvCtlEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _DJWSrvCtlEvents_Event
+	{
 	}
 
 	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]

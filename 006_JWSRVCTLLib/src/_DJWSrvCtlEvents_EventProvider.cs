@@ -36,7 +36,7 @@ namespace JWSRVCTLLib {
         }
         
         public void Dispose() {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             // This keeps the finalizer from running the same cleanup a second time.
             GC.SuppressFinalize(this);
         }
