@@ -168,53 +168,55 @@ namespace OmronNJNXClient
                         szIn = "";
                         if (taga[i].m_index >= 0)
                         {
-                            // The tag's index is applied directly to the returned array, which is
-                            // zero-based.
+                            // The tag's index is in the controller's numbering, as a write sends it, so
+                            // the array's first element number is taken off to index the zero-based
+                            // array that the read returns.
                             if (objVal is System.Array )
                             {
+                                     int index = taga[i].m_index - (int)Compolet1.GetVariableInfo(taga[i].m_dev).StartArrayElements[0];
                                      if (objVal is System.Boolean [])
                                     {
-                                        if (((System.Boolean[])objVal)[taga[i].m_index] == true) dIn = 1d; else dIn = 0d;
+                                        if (((System.Boolean[])objVal)[index] == true) dIn = 1d; else dIn = 0d;
                                     }
 
                                     if (objVal is System.Byte[])
                                     {
-                                        dIn = System.Convert.ToDouble ( ((System.Byte[])objVal)[taga[i].m_index]);
+                                        dIn = System.Convert.ToDouble ( ((System.Byte[])objVal)[index]);
                                     }
 
                                     if (objVal is System.Decimal[])
                                     {
-                                        dIn = System.Convert.ToDouble ( ((System.Decimal[])objVal)[taga[i].m_index]);
+                                        dIn = System.Convert.ToDouble ( ((System.Decimal[])objVal)[index]);
                                     }
 
                                     if (objVal is System.Double[])
                                     {
-                                        dIn = ((System.Double[])objVal)[taga[i].m_index];
+                                        dIn = ((System.Double[])objVal)[index];
                                     }
 
                                     if (objVal is System.Int16[])
                                     {
-                                        dIn = ((System.Int16[])objVal)[taga[i].m_index];
+                                        dIn = ((System.Int16[])objVal)[index];
                                     }
 
                                     if (objVal is System.Int32[])
                     {
-                        dIn = ((System.Int32[])objVal)[taga[i].m_index];
+                        dIn = ((System.Int32[])objVal)[index];
                                     }
 
                                     if (objVal is System.Int64[])
                                     {
-                                        dIn = ((System.Int64[])objVal)[taga[i].m_index];
+                                        dIn = ((System.Int64[])objVal)[index];
                                     }
 
                                     if (objVal is System.Single[])
                             { 
-                                            dIn = ((System.Single[])objVal)[taga[i].m_index];
+                                            dIn = ((System.Single[])objVal)[index];
                                     }
 
                                     if (objVal is System.String[])
                                     {
-                                        szIn = ((System.String[])objVal)[taga[i].m_index];
+                                        szIn = ((System.String[])objVal)[index];
                                     }
                             }
                         }
