@@ -21,8 +21,10 @@ static class Program
 {
     static int Main(string[] args)
     {
-        string pipeName = "njnx" + Process.GetCurrentProcess().Id;
-        string last = args[0] == "/edit" ? args[2] : Process.GetCurrentProcess().Id.ToString();
+        string pid = Process.GetCurrentProcess().Id.ToString();
+        string pipeName = "njnx" + pid;
+        // /run and /test pass on the config file and this process's pid; /edit the host and port.
+        string last = args[0] == "/edit" ? args[2] : pid;
         using (NamedPipeServerStream pipe = new NamedPipeServerStream(pipeName, PipeDirection.InOut))
         {
             string client = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OmronNJNXClient.exe");
