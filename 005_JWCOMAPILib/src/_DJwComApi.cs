@@ -72,10 +72,6 @@ namespace JWCOMAPILib
         void ResetAllPLCTagChangeFlag();
         
         /// <summary>
-        /// Tag names cross as BSTR in both directions; the getter and setter share one DispId as a
-        /// single indexed property.
-        /// </summary>
-        /// <summary>
         /// The tag's current value as a VARIANT, so its type is the tag's own.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -84,6 +80,10 @@ namespace JWCOMAPILib
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_PLCTagValue(int Index);
         
+        /// <summary>
+        /// Tag names cross as BSTR in both directions; the getter and setter share one DispId as a
+        /// single indexed property.
+        /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(16)]
