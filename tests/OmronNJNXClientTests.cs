@@ -22,11 +22,13 @@ public class OmronNJNXClientTests
         File.WriteAllText(Path.Combine(dir, "config.txt"), Config);
         if (controllerAnswers)
             File.WriteAllText(Path.Combine(dir, "table.txt"), Table);
-        string arguments = string.Join(" ", args.Select(a => "\"" + a.Replace("config.txt", Path.Combine(dir, "config.txt")).Replace("\"", "\\\"") + "\""));
+        string arguments = string.Join(" ", args.Select(a => "\"" + a.Replace("\"", "\\\"") + "\""));
         ProcessStartInfo start = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PipeParent.exe"), arguments)
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,
+            // The parent and the client run in dir, so "config.txt" is found there.
+            WorkingDirectory = dir,
         };
         start.EnvironmentVariables["NJ_VARIABLES"] = Path.Combine(dir, "table.txt");
         // /test reports through the client's trace, which Mono writes out when this is set.
