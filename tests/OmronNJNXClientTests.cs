@@ -31,9 +31,6 @@ public class OmronNJNXClientTests
             WorkingDirectory = dir,
         };
         start.EnvironmentVariables["NJ_VARIABLES"] = Path.Combine(dir, "table.txt");
-        // /test reports through the client's trace, which Mono writes out when this is set.
-        if (args[0] == "/test")
-            start.EnvironmentVariables["MONO_TRACE_LISTENER"] = "Console.Out";
         using (Process parent = Process.Start(start))
         {
             string output = parent.StandardOutput.ReadToEnd();
@@ -75,11 +72,8 @@ public class OmronNJNXClientTests
     }
 
     [Fact]
-    public void TestChecksTheConnectionAndTheFirstRead()
+    public void TestServesARequestOverThePipeAndExitsCleanly()
     {
-        Assert.Contains("DoRun Start 004", Parent(true, "/test", "config.txt"));
-        string output = Parent(false, "/test", "config.txt");
-        Assert.Contains("003a no variable table", output);
-        Assert.DoesNotContain("DoRun Start 004", output);
+        Assert.Contains("read: 42, 21, \"hello world\", 1.5\nclient exited with code 0\n", Parent(true, "/test", "config.txt", "read"));
     }
 }

@@ -538,9 +538,7 @@ namespace OmronNJNXClient
                 int pid;
                 path=arg [3];
                 pid=Convert.ToInt32(arg[4]);
-                // This mode passes no pipe, so it is only useful when the connection and first
-                // read are being checked.
-                DoRun2(null, path, pid);//起動確認用
+                DoRun2(m_Pipe, path, pid);//起動確認用
             }
 
             if (arg[1] == "/edit")

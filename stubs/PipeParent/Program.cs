@@ -4,7 +4,7 @@
 // and then the client's exit code.
 //
 //   PipeParent /run <config file> [request ...]
-//   PipeParent /test <config file>
+//   PipeParent /test <config file> [request ...]
 //   PipeParent /edit <host> <port>
 //
 // A request is "read" (mode 99) or "write:<item>;<item>..." (mode 2), an item being
