@@ -240,11 +240,14 @@ namespace OmronNJNXClient
                             if (szIn.Length > 0)
                             {
                                 bStr = System.Text.Encoding.UTF8.GetBytes(szIn);
-                                // The length takes a single byte. An empty string sends only a
-                                // zero length byte.
-                                lenb[0] = (byte)bStr.Length;
+                                // The length takes a single byte and 255 marks a number, so at most
+                                // 254 bytes are sent, cut where a character starts. An empty string
+                                // sends only a zero length byte.
+                                int len = Math.Min(bStr.Length, 254);
+                                while (len < bStr.Length && (bStr[len] & 0xC0) == 0x80) len--;
+                                lenb[0] = (byte)len;
                                 ms.Write(lenb, 0, 1);
-                                ms.Write(bStr, 0, bStr.Length);
+                                ms.Write(bStr, 0, len);
                             }
                             else
                             {
@@ -370,8 +373,8 @@ namespace OmronNJNXClient
                     byte[] l1 = new byte[4];
 
 
-                    n=m_Pipe .Read (l1,0,4);
-                    // Any short read, including 0 at end of pipe, ends the loop.
+                    n=ReadAll(m_Pipe, l1, 4);
+                    // A short count, which comes only at end of pipe, ends the loop.
                     if (n != 4) break;
 
                     nMode=Convert.ToInt32(BitConverter.ToInt32(l1,0));
@@ -411,7 +414,7 @@ namespace OmronNJNXClient
 
                         errorCount=0;
 
-                        n=m_Pipe .Read (b,0,4);
+                        n=ReadAll(m_Pipe, b, 4);
                         int nT;
                         nT = BitConverter.ToInt32(b, 0);
 
@@ -420,14 +423,14 @@ namespace OmronNJNXClient
                             int index;
     
                             b = new byte[4];
-                            n = m_Pipe.Read (b,0,4);
+                            n = ReadAll(m_Pipe, b, 4);
                             index = BitConverter.ToInt32(b, 0);
         
                             m_Pipe.Read(b1, 0, 1);
                             if (b1[0] == 255)
                             {
                                 byte[] b8 = new byte[8];
-                                n = m_Pipe.Read(b8,0,8);
+                                n = ReadAll(m_Pipe, b8, 8);
                                 Double dDt = BitConverter.ToDouble(b8,0);
                                 try
                                 {
@@ -454,7 +457,7 @@ namespace OmronNJNXClient
                                     int len = (int)b1[0];
                                     b = new byte[len];
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 b1[0]  = " + len.ToString());
-                                    n = m_Pipe.Read(b, 0, b.Length);
+                                    n = ReadAll(m_Pipe, b, b.Length);
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 le2 " + n.ToString() + " " + len.ToString());
                                     szDtStr = System.Text.Encoding.UTF8.GetString(b);
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 le2" + szDtStr.Length.ToString());
@@ -491,6 +494,15 @@ namespace OmronNJNXClient
             }
         }
 
+        // A pipe read can return fewer bytes than asked when a request arrives in pieces, so this
+        // reads until count bytes have come or the pipe ends, and returns how many came.
+        private static int ReadAll(Stream s, byte[] b, int count)
+        {
+            int n = 0, r;
+            while (n < count && (r = s.Read(b, n, count - n)) > 0) n += r;
+            return n;
+        }
+
         public async void DoRun(NamedPipeClientStream m_Pipe,string path,int pid)
         {
             await Task.Run(() =>
@@ -511,7 +523,7 @@ namespace OmronNJNXClient
          
             string[] arg = Environment.GetCommandLineArgs();
             // Arguments are mode, pipe name, then path or host, then pid or port.
-            if (arg.Length < 4) return;//EXE名+引数２つで起動前に終了。
+            if (arg.Length < 5) return;//EXE名+引数３つ以下で起動前に終了。
 
             if (arg.Length>3)
                 if (arg[2] != "") {
@@ -539,6 +551,7 @@ namespace OmronNJNXClient
                 path=arg [3];
                 pid=Convert.ToInt32(arg[4]);
                 DoRun2(m_Pipe, path, pid);//起動確認用
+                m_Pipe.Close();
             }
 
             if (arg[1] == "/edit")
@@ -546,6 +559,7 @@ namespace OmronNJNXClient
                 int port;
                 port = Convert.ToInt32(arg[4]);
                 DoEdit(m_Pipe,arg[3], port);
+                m_Pipe.Close();
                 Close();
             }
         }
