@@ -10,8 +10,8 @@ namespace JWCOMAPILib
     /// </summary>
     [ComImport()]
     [Guid("A3C0039A-A936-11D3-BB28-006008C24E95")]
-    [TypeLibType(((short)(34)))]
-    [ClassInterface(((short)(0)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("JWCOMAPILib._DJwComApiEvents\0\0")]
     public class JwComApiClass : _DJwComApi, JwComApi, _DJwComApiEvents_Event
     {

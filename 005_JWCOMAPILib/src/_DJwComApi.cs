@@ -5,13 +5,13 @@ namespace JWCOMAPILib
     using System.Runtime.InteropServices;
     
     /// <summary>
-    /// Pure dispatch interface (InterfaceType 2), so calls go through IDispatch by DispId and the
+    /// Pure dispatch interface, so calls go through IDispatch by DispId and the
     /// order of members does not matter.
     /// </summary>
-    [TypeLibType(((short)(4112)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [Guid("A3C00398-A936-11D3-BB28-006008C24E95")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DJwComApi
     {
         

@@ -8,9 +8,9 @@ namespace JWCOMAPILib
     /// Outgoing event interface the control calls back on; the sink helper implements it.
     /// </summary>
     [Guid("A3C00399-A936-11D3-BB28-006008C24E95")]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DJwComApiEvents
     {
         

@@ -7,7 +7,7 @@ namespace JWCOMAPILib
     /// control to _DJwComApiEvents_EventProvider.
     /// </summary>
     [ComEventInterface(typeof(_DJwComApiEvents), typeof(_DJwComApiEvents_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _DJwComApiEvents_Event
     {

@@ -9,7 +9,7 @@ namespace JWCOMAPILib
     /// Receives the control's outgoing dispatch events and forwards each to its delegate field; a
     /// null field means the event is dropped.
     /// </summary>
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
     public sealed class _DJwComApiEvents_SinkHelper : _DJwComApiEvents
     {
