@@ -34,28 +34,8 @@ namespace QuaviLio
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            // The Guid(byte[]) constructor needs exactly 16 bytes; these form the interface ID
-            // passed to FindConnectionPoint.
-            Guid tmpGUID = new Guid(
-                new byte[]
-                    {
-                        0x88,
-                        0xA0,
-                        0xA3,
-                        0x7E,
-                        0x43,
-                        0x28,
-                        0xD6,
-                        0x4F,
-                        0xA8,
-                        0x57,
-                        0x61,
-                        0xBD,
-                        0x1C,
-                        0xAB,
-                        0x47,
-                        0x9B
-                    });
+            // The event interface's ID, passed to FindConnectionPoint.
+            Guid tmpGUID = typeof(IJWDBApiEvents).GUID;
             // A failing HRESULT from the container surfaces as a COMException, so the provider
             // stays uninitialized and the add that called Init fails.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGUID, out connectionPoint);

@@ -36,7 +36,7 @@ internal sealed partial class _DJwComApiEvents_EventProvider : _DJwComApiEvents_
   {
     System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
     // The interface id of the outgoing event interface whose connection point is requested.
-    System.Guid tmpGuid = new System.Guid(0xa3c00399, 0xa936, 0x11d3, 0xbb, 0x28, 0x00, 0x60, 0x08, 0xc2, 0x4e, 0x95);
+    System.Guid tmpGuid = typeof(_DJwComApiEvents).GUID;
     m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out cp);
     m_ConnectionPoint = cp;
     m_aEventSinkHelpers = new System.Collections.ArrayList();

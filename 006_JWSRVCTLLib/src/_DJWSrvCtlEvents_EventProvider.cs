@@ -18,11 +18,11 @@ namespace JWSRVCTLLib {
         // 
         private void Init() {
             IConnectionPoint pConnectionPoint = null;
-            Guid EventsGuid = new System.Guid("{D2724BB3-8F41-4657-B8DF-D59407D37C8B}");
+            Guid EventsGuid = typeof(_DJWSrvCtlEvents).GUID;
             // FindConnectionPoint throws a COMException when the container has no connection point
             // for this event interface.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref EventsGuid, out pConnectionPoint);
-            m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
