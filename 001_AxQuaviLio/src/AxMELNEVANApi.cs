@@ -605,8 +605,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("DrawTextBiDiModeFlagsReadingOnly", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.DrawTextBiDiModeFlagsReadingOnly();
-            return retVal;
+            return this.ocx.DrawTextBiDiModeFlagsReadingOnly();
         }
         
         public virtual void InitiateAction()
@@ -624,8 +623,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("IsRightToLeft", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.IsRightToLeft();
-            return retVal;
+            return this.ocx.IsRightToLeft();
         }
         
         public virtual bool UseRightToLeftReading()
@@ -634,8 +632,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("UseRightToLeftReading", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.UseRightToLeftReading();
-            return retVal;
+            return this.ocx.UseRightToLeftReading();
         }
         
         public virtual bool UseRightToLeftScrollBar()
@@ -644,8 +641,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("UseRightToLeftScrollBar", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool retVal = this.ocx.UseRightToLeftScrollBar();
-            return retVal;
+            return this.ocx.UseRightToLeftScrollBar();
         }
         
         public virtual void SetSubComponent(bool isSubComponent)
@@ -667,8 +663,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("ExecSQL", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ExecSQL(server, sQL);
-            return retVal;
+            return this.ocx.ExecSQL(server, sQL);
         }
         
         /// <summary>
@@ -681,8 +676,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("RowCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.RowCount();
-            return retVal;
+            return this.ocx.RowCount();
         }
         
         public virtual int ColCount()
@@ -691,8 +685,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("ColCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.ColCount();
-            return retVal;
+            return this.ocx.ColCount();
         }
         
         /// <summary>
@@ -704,8 +697,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("ColumnName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.ColumnName(col);
-            return retVal;
+            return this.ocx.ColumnName(col);
         }
         
         /// <summary>
@@ -718,8 +710,7 @@ namespace AxQuaviLio
             {
                 throw new AxHost.InvalidActiveXStateException("ColumnText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.ColumnText(row, col);
-            return retVal;
+            return this.ocx.ColumnText(row, col);
         }
         
         public virtual void Close()

@@ -95,8 +95,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("IsActive", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.IsActive();
-            return ret;
+            return this.ocx.IsActive();
         }
         
         /// <summary>
@@ -108,8 +107,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddMDBtoODCBDsn", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.AddMDBtoODCBDsn(dSNName, mdbPath);
-            return ret;
+            return this.ocx.AddMDBtoODCBDsn(dSNName, mdbPath);
         }
         
         public virtual bool RemoveMDBFromODBCDsn(string dSNName)
@@ -118,8 +116,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("RemoveMDBFromODBCDsn", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.RemoveMDBFromODBCDsn(dSNName);
-            return ret;
+            return this.ocx.RemoveMDBFromODBCDsn(dSNName);
         }
         
         /// <summary>
@@ -131,8 +128,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("StartServer", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int ret = this.ocx.StartServer(jDDName, nETName);
-            return ret;
+            return this.ocx.StartServer(jDDName, nETName);
         }
         
         /// <summary>
@@ -145,8 +141,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LogTableEnabled", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.get_LogTableEnabled(nm);
-            return ret;
+            return this.ocx.get_LogTableEnabled(nm);
         }
         
         public virtual void set_LogTableEnabled(object nm, bool param0)
@@ -168,8 +163,7 @@ namespace AxJWSRVCTLLib
             {
                 throw new AxHost.InvalidActiveXStateException("get_LogTableName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string ret = this.ocx.get_LogTableName(pos);
-            return ret;
+            return this.ocx.get_LogTableName(pos);
         }
         
         public virtual void AboutBox()

@@ -76,8 +76,7 @@ namespace AxJWCOMAPILib
             {
                 throw new AxHost.InvalidActiveXStateException("Open", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.Open();
-            return ret;
+            return this.ocx.Open();
         }
         
         public virtual bool TagSelectDialog()
@@ -86,8 +85,7 @@ namespace AxJWCOMAPILib
             {
                 throw new AxHost.InvalidActiveXStateException("TagSelectDialog", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool ret = this.ocx.TagSelectDialog();
-            return ret;
+            return this.ocx.TagSelectDialog();
         }
         
         public virtual string get_PLCTagName(int index)
@@ -96,8 +94,7 @@ namespace AxJWCOMAPILib
             {
                 throw new AxHost.InvalidActiveXStateException("get_PLCTagName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string ret = this.ocx.get_PLCTagName(index);
-            return ret;
+            return this.ocx.get_PLCTagName(index);
         }
         
         public virtual object get_PLCTagValue(int index)
@@ -106,8 +103,7 @@ namespace AxJWCOMAPILib
             {
                 throw new AxHost.InvalidActiveXStateException("get_PLCTagValue", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = this.ocx.get_PLCTagValue(index);
-            return ret;
+            return this.ocx.get_PLCTagValue(index);
         }
         
         /// <summary>
