@@ -124,7 +124,7 @@ namespace OmronNJNXClient
         /// m_dev is the name used for reading, m_devL is the full text used for writing, and m_iTy
         /// is the type code, with 8 meaning string.
         /// </summary>
-        public struct tta
+        public struct TagEntry
         {
             public int m_index;
             public string m_dev;
@@ -132,7 +132,7 @@ namespace OmronNJNXClient
             public int m_iTy;
         };
 
-        private MemoryStream DoRead(int nTag, tta[] taga, string[] names)
+        private MemoryStream DoRead(int nTag, TagEntry[] taga, string[] names)
         {
             Hashtable deviceValues;
             // The reply is an int32 tag count, then one entry per tag in file order. Type 8 gives
@@ -222,10 +222,7 @@ namespace OmronNJNXClient
                         }
                         else
                         {
-                            int sty;
-                            sty = taga[i].m_iTy;
-
-                            if (sty == 8)
+                            if (taga[i].m_iTy == 8)
                             {
                                 szIn = Convert.ToString (objVal);
                             }
@@ -278,7 +275,7 @@ namespace OmronNJNXClient
             int nPort;
             int nTag;
     
-            tta[] taga;
+            TagEntry[] taga;
     
             Hashtable hsa = new Hashtable ();
             System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 000");
@@ -294,7 +291,7 @@ namespace OmronNJNXClient
     	        szHost=sr.ReadLine();
     	        nPort=int.Parse (sr.ReadLine());
                 nTag = int.Parse(sr.ReadLine());
-	            taga=new tta[nTag];
+	            taga=new TagEntry[nTag];
 
                 for (int i = 0; i < nTag; i++)
                 {
@@ -377,7 +374,7 @@ namespace OmronNJNXClient
                     // A short count, which comes only at end of pipe, ends the loop.
                     if (n != 4) break;
 
-                    nMode=Convert.ToInt32(BitConverter.ToInt32(l1,0));
+                    nMode=BitConverter.ToInt32(l1,0);
 
                     // Mode 99 replies with an int32 body length followed by the DoRead body. Mode
                     // 2 replies with an int32 error flag. Any other mode gets no reply.
@@ -454,7 +451,7 @@ namespace OmronNJNXClient
                                 String szDtStr;
                                 if (b1[0] > 0)
                                 {
-                                    int len = (int)b1[0];
+                                    int len = b1[0];
                                     b = new byte[len];
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 b1[0]  = " + len.ToString());
                                     n = ReadAll(m_Pipe, b, b.Length);
