@@ -406,10 +406,10 @@ namespace OmronNJNXClient
                     // Example: one numeric item is 4+1+8 = 13 bytes.
                     if (nMode == 2)
                     {
-                        int errorCount;
+                        int errorFlag;
                         byte[] b=new byte[4];
 
-                        errorCount=0;
+                        errorFlag=0;
 
                         n=ReadAll(m_Pipe, b, 4);
                         int nT;
@@ -440,10 +440,9 @@ namespace OmronNJNXClient
                                 catch
                                 {
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE NUm11 Compolet1.WriteVariable Error");
-                                    // This is a flag, not a count: it is 1 if any item failed. The
-                                    // remaining items are still read and written, so the pipe
-                                    // stays in step.
-                                    errorCount = 1;
+                                    // The flag is 1 if any item failed. The remaining items are
+                                    // still read and written, so the pipe stays in step.
+                                    errorFlag = 1;
                                 }
                             }
                             else
@@ -473,13 +472,13 @@ namespace OmronNJNXClient
                                 catch (Exception e)
                                 {
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable Error" + e.Message);
-                                    errorCount = 1;
+                                    errorFlag = 1;
                                 }
                             }
                         }
 
                         System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send A len=" + b.Length.ToString());
-                        b = BitConverter.GetBytes(errorCount);
+                        b = BitConverter.GetBytes(errorFlag);
                         System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send B len=" + b.Length.ToString());
                         m_Pipe.Write(b, 0, b.Length);
                         System.Diagnostics.Trace.WriteLine("DEBUG2017o  EXE send C len=" + b.Length.ToString());
