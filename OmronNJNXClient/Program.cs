@@ -33,24 +33,24 @@ namespace OmronNJNXClient
 
             Compolet1.Active = true;
 
-            string[] nns = Compolet1.VariableNames;
+            string[] variableNames = Compolet1.VariableNames;
             int i;
-            byte[] bf, b;
+            byte[] nameBytes, b;
 
             MemoryStream ms = new MemoryStream();
 
             i=0;
-            foreach (string a in nns)
+            foreach (string a in variableNames)
             {
                 ++i;
 
                 int nVarT;
                 VariableInfo v=Compolet1.GetVariableInfo(a);
 
-                bf =System.Text.Encoding.UTF8.GetBytes(a);
-                b=BitConverter.GetBytes(bf.Length);
+                nameBytes =System.Text.Encoding.UTF8.GetBytes(a);
+                b=BitConverter.GetBytes(nameBytes.Length);
                 ms.Write(b,0,b.Length);
-                ms.Write(bf, 0, bf.Length);
+                ms.Write(nameBytes, 0, nameBytes.Length);
 
                 nVarT = 0;
                 if (v.IsArray)
@@ -132,7 +132,7 @@ namespace OmronNJNXClient
             public int m_iTy;
         };
 
-        private MemoryStream DoRead(int nTag, TagEntry[] taga, string[] names)
+        private MemoryStream DoRead(int nTag, TagEntry[] tags, string[] names)
         {
             Hashtable deviceValues;
             // The reply is an int32 tag count, then one entry per tag in file order. Type 8 gives
@@ -160,20 +160,20 @@ namespace OmronNJNXClient
                     object objVal;
                     // The lookup uses the base name, so every element tag of one array is served
                     // from the single array read.
-                    objVal = deviceValues[taga[i].m_dev];
+                    objVal = deviceValues[tags[i].m_dev];
                     {
                         // This value is sent unchanged when an indexed tag's variable is not an
                         // array, or is an array of a type not listed below.
                         dIn=1e201;
                         szIn = "";
-                        if (taga[i].m_index >= 0)
+                        if (tags[i].m_index >= 0)
                         {
                             // The tag's index is in the controller's numbering, as a write sends it, so
                             // the array's first element number is taken off to index the zero-based
                             // array that the read returns.
                             if (objVal is System.Array )
                             {
-                                     int index = taga[i].m_index - (int)Compolet1.GetVariableInfo(taga[i].m_dev).StartArrayElements[0];
+                                     int index = tags[i].m_index - (int)Compolet1.GetVariableInfo(tags[i].m_dev).StartArrayElements[0];
                                      if (objVal is System.Boolean [])
                                     {
                                         if (((System.Boolean[])objVal)[index] == true) dIn = 1d; else dIn = 0d;
@@ -222,7 +222,7 @@ namespace OmronNJNXClient
                         }
                         else
                         {
-                            if (taga[i].m_iTy == 8)
+                            if (tags[i].m_iTy == 8)
                             {
                                 szIn = Convert.ToString (objVal);
                             }
@@ -232,7 +232,7 @@ namespace OmronNJNXClient
                             }
                         }
 
-                        if (taga[i].m_iTy == 8)
+                        if (tags[i].m_iTy == 8)
                         {
                             if (szIn.Length > 0)
                             {
@@ -275,13 +275,13 @@ namespace OmronNJNXClient
             int nPort;
             int nTag;
     
-            TagEntry[] taga;
+            TagEntry[] tags;
     
-            Hashtable hsa = new Hashtable ();
+            Hashtable baseNameSet = new Hashtable ();
             System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 000");
 
 	
-	        String[] strary;
+	        String[] baseNames;
             // File layout: two ignored lines, host, port, tag count, then one CSV line per tag.
             // Field 1 is the quoted name and field 2 is the quoted type code.
             using (TextReader sr=new StreamReader(path, Encoding.GetEncoding("shift_jis")))
@@ -291,34 +291,34 @@ namespace OmronNJNXClient
     	        szHost=sr.ReadLine();
     	        nPort=int.Parse (sr.ReadLine());
                 nTag = int.Parse(sr.ReadLine());
-	            taga=new TagEntry[nTag];
+	            tags=new TagEntry[nTag];
 
                 for (int i = 0; i < nTag; i++)
                 {
-                    string[] tt=sr.ReadLine().Split(new Char[]{','});
-                    string szDevL = tt[1].Trim(new Char[] { '\"' });
-                    taga[i].m_devL = szDevL;
+                    string[] fields=sr.ReadLine().Split(new Char[]{','});
+                    string szDevL = fields[1].Trim(new Char[] { '\"' });
+                    tags[i].m_devL = szDevL;
     			
 	                // Example: "Var[3]" gives m_dev "Var" and m_index 3, while "Var" gives m_index
 	                // -1.
 	                string[] t = szDevL.Split(new Char[] {'['});
                     if (t.Length == 1)
                     {
-                        taga[i].m_dev = szDevL;
-            	        taga[i].m_index=-1;
+                        tags[i].m_dev = szDevL;
+            	        tags[i].m_index=-1;
     	            }
                     else
                     {
-                        taga[i].m_dev = t[0];
+                        tags[i].m_dev = t[0];
                         t[1]=t[1].Trim(new Char[] { ']' });
-                        taga[i].m_index=int.Parse(t[1]);
+                        tags[i].m_index=int.Parse(t[1]);
     	            }
     	            // The hashtable acts as a set, so each base variable is requested only once
     	            // per read. Its order does not matter because results are looked up by name.
-    	            hsa[taga[i].m_dev]=taga[i].m_dev;
+    	            baseNameSet[tags[i].m_dev]=tags[i].m_dev;
 
-                    szDevL = tt[2].Trim(new Char[] { '\"' });
-                    taga[i].m_iTy=int.Parse(szDevL);
+                    szDevL = fields[2].Trim(new Char[] { '\"' });
+                    tags[i].m_iTy=int.Parse(szDevL);
                 }
             }
 
@@ -330,12 +330,12 @@ namespace OmronNJNXClient
             System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 002 2018");
 
 
-            strary=new String [hsa.Count ];
-            int nna=0;
-            foreach (System.Collections.DictionaryEntry de in hsa){
-                strary[nna] =de.Key  as string;
-                System.Diagnostics.Trace.WriteLine(strary[nna] );
-                ++nna;
+            baseNames=new String [baseNameSet.Count ];
+            int nameIndex=0;
+            foreach (System.Collections.DictionaryEntry de in baseNameSet){
+                baseNames[nameIndex] =de.Key  as string;
+                System.Diagnostics.Trace.WriteLine(baseNames[nameIndex] );
+                ++nameIndex;
             }
 
             {
@@ -346,7 +346,7 @@ namespace OmronNJNXClient
                 // finds out.
                 try
                 {
-                    ms = DoRead(nTag, taga, strary);
+                    ms = DoRead(nTag, tags, baseNames);
                 }
                 catch(Exception e)
                 {
@@ -384,7 +384,7 @@ namespace OmronNJNXClient
 
                         try
                         {
-                            ms = DoRead(nTag, taga, strary);
+                            ms = DoRead(nTag, tags, baseNames);
                         }
                         catch
                         {
@@ -434,7 +434,7 @@ namespace OmronNJNXClient
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Num111 Compolet1.WriteVariable Start wid=" + index.ToString() + ">" + dDt.ToString() + "<");
                                     // Writes go to the full name from the file, so an indexed tag
                                     // writes only its element.
-                                    Compolet1.WriteVariable(taga[index].m_devL, dDt);
+                                    Compolet1.WriteVariable(tags[index].m_devL, dDt);
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Num1111 Compolet1.WriteVariable End");
                                 }
                                 catch
@@ -466,7 +466,7 @@ namespace OmronNJNXClient
                                 try
                                 {
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable Start wid=" + index.ToString() + ">" + szDtStr + "<");
-                                    Compolet1.WriteVariable(taga[index].m_devL, szDtStr);
+                                    Compolet1.WriteVariable(tags[index].m_devL, szDtStr);
                                     System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE Str222 Compolet1.WriteVariable End");
                                 }
                                 catch (Exception e)
