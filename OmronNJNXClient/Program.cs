@@ -115,7 +115,6 @@ namespace OmronNJNXClient
 
             ms.Position = 0;
             ms.CopyTo(m_Pipe );
-	        ms = null;
 
         }
 
@@ -339,14 +338,13 @@ namespace OmronNJNXClient
             }
 
             {
-                MemoryStream ms;
                 System.Diagnostics.Trace.WriteLine("DEBUG2017o EXE  DoRun Start 003");
                 // This first read checks that the controller answers before any request is served,
                 // and its result is thrown away. On failure, closing the pipe is how the parent
                 // finds out.
                 try
                 {
-                    ms = DoRead(nTag, tags, baseNames);
+                    DoRead(nTag, tags, baseNames);
                 }
                 catch(Exception e)
                 {
