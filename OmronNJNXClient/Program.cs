@@ -52,7 +52,6 @@ namespace OmronNJNXClient
                 ms.Write(b,0,b.Length);
                 ms.Write(nameBytes, 0, nameBytes.Length);
 
-                nVarT = 0;
                 if (v.IsArray)
                 {
                     // Only the first dimension is sent for multi-dimensional arrays.
@@ -316,8 +315,7 @@ namespace OmronNJNXClient
     	            // per read. Its order does not matter because results are looked up by name.
     	            baseNameSet[tags[i].m_dev]=tags[i].m_dev;
 
-                    szDevL = fields[2].Trim(new Char[] { '\"' });
-                    tags[i].m_iTy=int.Parse(szDevL);
+                    tags[i].m_iTy=int.Parse(fields[2].Trim(new Char[] { '\"' }));
                 }
             }
 
